@@ -219,6 +219,7 @@ namespace CardLoaderMod
         cardMetas.Add(CardMetaCategory.ChoiceNode);
         cardMetas.Add(CardMetaCategory.Rare);
         abilities.Add(Ability.Frail);
+        abilities.Add(Ability.IceCube);
         IceCubeIdentifier iceCube = new("Sans", null);
         CardModificationInfo info = new();
         List<CardAppearanceBehaviour.Appearance> appearanceBehaviours = new();
@@ -272,6 +273,7 @@ namespace CardLoaderMod
         List<Texture> shaders = new List<Texture>();
         EvolveParams evolveParams = new();
         abilities.Add(Ability.PreventAttack);
+        abilities.Add(Ability.TailOnHit);
         CardModificationInfo info = new();
         List<CardAppearanceBehaviour.Appearance> appearanceBehaviours = new();
         appearanceBehaviours.Add(CardAppearanceBehaviour.Appearance.PixelStyle);
@@ -487,6 +489,7 @@ namespace CardLoaderMod
         cardMetas.Add(CardMetaCategory.ChoiceNode);
         cardMetas.Add(CardMetaCategory.Rare);
         abilities.Add(Ability.TriStrike);
+        abilities.Add(Ability.Evolve);
         CardModificationInfo info = new();
         List<CardAppearanceBehaviour.Appearance> appearanceBehaviours = new();
         appearanceBehaviours.Add(CardAppearanceBehaviour.Appearance.PixelStyle);
@@ -759,6 +762,7 @@ namespace CardLoaderMod
         cardMetas.Add(CardMetaCategory.Rare);
         abilities.Add(Ability.TriStrike);
         abilities.Add(Ability.ExplodeOnDeath);
+        abilities.Add(Ability.Evolve);
         CardModificationInfo info = new();
         List<CardAppearanceBehaviour.Appearance> appearanceBehaviours = new();
         appearanceBehaviours.Add(CardAppearanceBehaviour.Appearance.PixelStyle);

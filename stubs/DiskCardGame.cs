@@ -9,8 +9,8 @@ namespace DiskCardGame
 
     public enum Ability
     {
-        AllStrike, BuffNeighbours, Bone, DeathShield, Deathtouch, DrawCopyOnDeath, ExplodeOnDeath, Frail, PreventAttack,
-        RandomAbility, Reach, Sacrificial, Strafe, Submerge, TriStrike, TripleBlood, Tutor, WhackAMole
+        AllStrike, BuffNeighbours, Bone, DeathShield, Deathtouch, DrawCopyOnDeath, Evolve, ExplodeOnDeath, Frail, IceCube, PreventAttack,
+        RandomAbility, Reach, Sacrificial, Strafe, Submerge, TailOnHit, TriStrike, TripleBlood, Tutor, WhackAMole
     }
 
     public enum CardComplexity { Intermediate }

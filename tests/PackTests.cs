@@ -77,5 +77,11 @@ public class PackTests : IClassFixture<InstalledPack>
         Assert.Same(pack.Cards["Dumb"], pack.Cards["Dummy"].evolveParams.evolution);
         Assert.Equal(4, pack.Cards["Dummy"].evolveParams.turnsToEvolve);
         Assert.Null(pack.Cards["Undyne"].evolveParams);
+
+        // A link acts in battle only through its sigil.
+        Assert.Contains(Ability.IceCube, pack.Cards["Sans"].abilities);
+        Assert.Contains(Ability.TailOnHit, pack.Cards["Sans2"].abilities);
+        Assert.Contains(Ability.Evolve, pack.Cards["Asgore"].abilities);
+        Assert.Contains(Ability.Evolve, pack.Cards["Dummy"].abilities);
     }
 }
