@@ -49,7 +49,7 @@ namespace CardLoaderMod
     {
         List<CardMetaCategory> cardMetas = new List<CardMetaCategory>();
         List<Ability> abilities = new List<Ability>();
-        List<Texture> shaders = new List<Texture>();
+        List<Texture> decals = new List<Texture>();
         EvolveParams evolveParams = new();
         cardMetas.Add(CardMetaCategory.ChoiceNode);
         cardMetas.Add(CardMetaCategory.Rare);
@@ -93,7 +93,7 @@ namespace CardLoaderMod
                 null,
                 null,
                 null,
-                shaders,
+                decals,
                 null,
                 null,
                 null
@@ -104,7 +104,7 @@ namespace CardLoaderMod
     {
         List<CardMetaCategory> cardMetas = new List<CardMetaCategory>();
         List<Ability> abilities = new List<Ability>();
-        List<Texture> shaders = new List<Texture>();
+        List<Texture> decals = new List<Texture>();
         EvolveParams evolveParams = new();
         cardMetas.Add(CardMetaCategory.ChoiceNode);
         cardMetas.Add(CardMetaCategory.Rare);
@@ -148,7 +148,7 @@ namespace CardLoaderMod
                 null,
                 null,
                 null,
-                shaders,
+                decals,
                 null,
                 null,
                 null
@@ -159,7 +159,7 @@ namespace CardLoaderMod
     {
         List<CardMetaCategory> cardMetas = new List<CardMetaCategory>();
         List<Ability> abilities = new List<Ability>();
-        List<Texture> shaders = new List<Texture>();
+        List<Texture> decals = new List<Texture>();
         EvolveParams evolveParams = new();
         cardMetas.Add(CardMetaCategory.ChoiceNode);
         cardMetas.Add(CardMetaCategory.Rare);
@@ -203,7 +203,7 @@ namespace CardLoaderMod
                 null,
                 null,
                 null,
-                shaders,
+                decals,
                 null,
                 null,
                 null
@@ -214,7 +214,7 @@ namespace CardLoaderMod
     {
         List<CardMetaCategory> cardMetas = new List<CardMetaCategory>();
         List<Ability> abilities = new List<Ability>();
-        List<Texture> shaders = new List<Texture>();
+        List<Texture> decals = new List<Texture>();
         EvolveParams evolveParams = new();
         cardMetas.Add(CardMetaCategory.ChoiceNode);
         cardMetas.Add(CardMetaCategory.Rare);
@@ -259,7 +259,7 @@ namespace CardLoaderMod
                 null,
                 null,
                 null,
-                shaders,
+                decals,
                 null,
                 new IceCubeIdentifier("Sans2", null),
                 null
@@ -270,7 +270,7 @@ namespace CardLoaderMod
     {
         List<CardMetaCategory> cardMetas = new List<CardMetaCategory>();
         List<Ability> abilities = new List<Ability>();
-        List<Texture> shaders = new List<Texture>();
+        List<Texture> decals = new List<Texture>();
         EvolveParams evolveParams = new();
         abilities.Add(Ability.PreventAttack);
         abilities.Add(Ability.TailOnHit);
@@ -312,7 +312,7 @@ namespace CardLoaderMod
                 null,
                 null,
                 null,
-                shaders,
+                decals,
                 null,
                 null,
                 new TailIdentifier("GasterBlast", null, null)
@@ -323,7 +323,7 @@ namespace CardLoaderMod
     {
         List<CardMetaCategory> cardMetas = new List<CardMetaCategory>();
         List<Ability> abilities = new List<Ability>();
-        List<Texture> shaders = new List<Texture>();
+        List<Texture> decals = new List<Texture>();
         EvolveParams evolveParams = new();
         abilities.Add(Ability.Tutor);
         CardModificationInfo info = new();
@@ -364,7 +364,7 @@ namespace CardLoaderMod
                 null,
                 null,
                 null,
-                shaders,
+                decals,
                 null,
                 null,
                 null
@@ -375,7 +375,7 @@ namespace CardLoaderMod
     {
         List<CardMetaCategory> cardMetas = new List<CardMetaCategory>();
         List<Ability> abilities = new List<Ability>();
-        List<Texture> shaders = new List<Texture>();
+        List<Texture> decals = new List<Texture>();
         EvolveParams evolveParams = new();
         cardMetas.Add(CardMetaCategory.ChoiceNode);
         cardMetas.Add(CardMetaCategory.Rare);
@@ -419,7 +419,7 @@ namespace CardLoaderMod
                 null,
                 null,
                 null,
-                shaders,
+                decals,
                 null,
                 null,
                 null
@@ -430,7 +430,7 @@ namespace CardLoaderMod
     {
         List<CardMetaCategory> cardMetas = new List<CardMetaCategory>();
         List<Ability> abilities = new List<Ability>();
-        List<Texture> shaders = new List<Texture>();
+        List<Texture> decals = new List<Texture>();
         EvolveParams evolveParams = new();
         cardMetas.Add(CardMetaCategory.ChoiceNode);
         cardMetas.Add(CardMetaCategory.Rare);
@@ -473,7 +473,7 @@ namespace CardLoaderMod
                 null,
                 null,
                 null,
-                shaders,
+                decals,
                 null,
                 null,
                 null
@@ -484,7 +484,7 @@ namespace CardLoaderMod
     {
         List<CardMetaCategory> cardMetas = new List<CardMetaCategory>();
         List<Ability> abilities = new List<Ability>();
-        List<Texture> shaders = new List<Texture>();
+        List<Texture> decals = new List<Texture>();
         EvolveParams evolveParams = new();
         cardMetas.Add(CardMetaCategory.ChoiceNode);
         cardMetas.Add(CardMetaCategory.Rare);
@@ -528,7 +528,7 @@ namespace CardLoaderMod
                 null,
                 null,
                 null,
-                shaders,
+                decals,
                 new EvolveIdentifier("Asgore2", 1, null),
                 null,
                 null
@@ -539,7 +539,7 @@ namespace CardLoaderMod
     {
         List<CardMetaCategory> cardMetas = new List<CardMetaCategory>();
         List<Ability> abilities = new List<Ability>();
-        List<Texture> shaders = new List<Texture>();
+        List<Texture> decals = new List<Texture>();
         EvolveParams evolveParams = new();
         abilities.Add(Ability.Submerge);
         CardModificationInfo info = new();
@@ -580,7 +580,7 @@ namespace CardLoaderMod
                 null,
                 null,
                 null,
-                shaders,
+                decals,
                 null,
                 null,
                 null
@@ -591,7 +591,7 @@ namespace CardLoaderMod
     {
         List<CardMetaCategory> cardMetas = new List<CardMetaCategory>();
         List<Ability> abilities = new List<Ability>();
-        List<Texture> shaders = new List<Texture>();
+        List<Texture> decals = new List<Texture>();
         EvolveParams evolveParams = new();
         cardMetas.Add(CardMetaCategory.ChoiceNode);
         cardMetas.Add(CardMetaCategory.Rare);
@@ -635,7 +635,7 @@ namespace CardLoaderMod
                 null,
                 null,
                 null,
-                shaders,
+                decals,
                 null,
                 null,
                 null
@@ -646,7 +646,7 @@ namespace CardLoaderMod
     {
         List<CardMetaCategory> cardMetas = new List<CardMetaCategory>();
         List<Ability> abilities = new List<Ability>();
-        List<Texture> shaders = new List<Texture>();
+        List<Texture> decals = new List<Texture>();
         EvolveParams evolveParams = new();
         cardMetas.Add(CardMetaCategory.ChoiceNode);
         cardMetas.Add(CardMetaCategory.Rare);
@@ -690,7 +690,7 @@ namespace CardLoaderMod
                 null,
                 null,
                 null,
-                shaders,
+                decals,
                 null,
                 null,
                 null
@@ -701,7 +701,7 @@ namespace CardLoaderMod
     {
         List<CardMetaCategory> cardMetas = new List<CardMetaCategory>();
         List<Ability> abilities = new List<Ability>();
-        List<Texture> shaders = new List<Texture>();
+        List<Texture> decals = new List<Texture>();
         EvolveParams evolveParams = new();
         cardMetas.Add(CardMetaCategory.ChoiceNode);
         cardMetas.Add(CardMetaCategory.Rare);
@@ -745,7 +745,7 @@ namespace CardLoaderMod
                 null,
                 null,
                 null,
-                shaders,
+                decals,
                 null,
                 null,
                 null
@@ -756,7 +756,7 @@ namespace CardLoaderMod
     {
         List<CardMetaCategory> cardMetas = new List<CardMetaCategory>();
         List<Ability> abilities = new List<Ability>();
-        List<Texture> shaders = new List<Texture>();
+        List<Texture> decals = new List<Texture>();
         EvolveParams evolveParams = new();
         cardMetas.Add(CardMetaCategory.ChoiceNode);
         cardMetas.Add(CardMetaCategory.Rare);
@@ -801,7 +801,7 @@ namespace CardLoaderMod
                 null,
                 null,
                 null,
-                shaders,
+                decals,
                 new EvolveIdentifier("Dumb", 4, null),
                 null,
                 null
@@ -812,7 +812,7 @@ namespace CardLoaderMod
     {
         List<CardMetaCategory> cardMetas = new List<CardMetaCategory>();
         List<Ability> abilities = new List<Ability>();
-        List<Texture> shaders = new List<Texture>();
+        List<Texture> decals = new List<Texture>();
         EvolveParams evolveParams = new();
         CardModificationInfo info = new();
         List<CardAppearanceBehaviour.Appearance> appearanceBehaviours = new();
@@ -852,7 +852,7 @@ namespace CardLoaderMod
                 null,
                 null,
                 null,
-                shaders,
+                decals,
                 null,
                 null,
                 null
