@@ -220,7 +220,6 @@ namespace CardLoaderMod
         cardMetas.Add(CardMetaCategory.Rare);
         abilities.Add(Ability.Frail);
         abilities.Add(Ability.IceCube);
-        IceCubeIdentifier iceCube = new("Sans", null);
         CardModificationInfo info = new();
         List<CardAppearanceBehaviour.Appearance> appearanceBehaviours = new();
         appearanceBehaviours.Add(CardAppearanceBehaviour.Appearance.PixelStyle);
